@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Block : MonoBehaviour
+{
+    /// <summary>
+    /// The colour channels take values 0 to 1, so components above 1 are not clamped.
+    /// </summary>
+    Color color = new Color(0,105,250);
+
+    public void SetPassed()
+    {
+        // Only alpha is set to 0; whether that hides the block depends on the material's shader.
+        GetComponent<MeshRenderer>().material.SetColor("_Color", new Color(color.r, color.g, color.b, 0));
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// A struct, so assigning or passing it copies all fields. Change it through the field that holds
+/// it, as in MyData.GameRank.Rank.
+/// </summary>
+public struct GameRankData
+{
+    public int Index;
+    public int Rank;
+    public float Progress;
+
+
+    public static void CheckProgress(GameRankData a, GameRankData b)
+    {
+        if (a.Progress > b.Progress && a.Rank > b.Rank)
+        {
+            b.Rank = a.Rank;
+            a.Rank = a.Rank + 1;
+        }
+    }
+}
