@@ -96,7 +96,7 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
     
     /// <summary>
     /// Event registration and button wiring happen once here, so reopening the panel never adds
-    /// duplicate click handlers. Only the three events registered below reach ReceiveEvents from
+    /// duplicate click handlers. Only the events registered below reach ReceiveEvents from
     /// the EventManager.
     /// </summary>
     public void Awake()
@@ -104,6 +104,8 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAME_REALNAMEUI);
         EventManager.RegistEventListener(this, GameEvents.EVENT_ANTIADDICT_TIMEUP);
         EventManager.RegistEventListener(this, GameEvents.EVENT_ANTIADDICT_OPENAPPTIPS);
+        EventManager.RegistEventListener(this, GameEvents.EVENT_ANTIADDICT_REALNAMESUCCESS);
+        EventManager.RegistEventListener(this, GameEvents.EVENT_ANTIADDICT_REALNAMEFAILED);
         ccbtnBGMControll_Button.onClick.AddListener(BtnBGMControllClick);
         ccbtnSFControll_Button.onClick.AddListener(BtnSFControllClickl);
         ccbtnRealName_Button.onClick.AddListener(btnRealNameClick);

@@ -51,7 +51,7 @@ public class EventManager : MonoBehaviour
 
 
 
-    public static void DispatchEvent(GameEvents e, object[] args)
+    public static void DispatchEvent(GameEvents e, object[] args = null)
     {
         if (!recieveEventDic.ContainsKey(e)) return;
         // This walks the live list. A handler that registers or removes a listener for the same

@@ -1,4 +1,3 @@
-using ibuprofen;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -24,6 +24,8 @@ public class MainGame : MonoBehaviour
 
 
         PlayersController.InitMyData();
+        AntiAddictSystem.Create();
+        AdsManager.Init();
     }
 
     public void StartBattle()

@@ -241,6 +241,7 @@ public class TypeRunGameController : BaseGameController
     public override void EndRound(bool isWin)
     {
         IS_START = false;
+        EventManager.DispatchEvent(GameEvents.EVENT_GAMEMODE1_END);
 
         if (isWin)
         {
