@@ -38,52 +38,52 @@ public class Scene001Template
             Scene001Template data = new Scene001Template();
             
             data.key = "1";
-            data.words = "天气很好，出去走走。";
+            data.words = "天气很好，出去走走";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "2";
-            data.words = "一起加油，永不放弃！";
+            data.words = "一起加油，永不放弃";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "3";
-            data.words = "多读好书，增长知识。";
+            data.words = "多读好书，增长知识";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "4";
-            data.words = "早睡早起，身体健康。";
+            data.words = "早睡早起，身体健康";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "5";
-            data.words = "认真学习，天天向上。";
+            data.words = "认真学习，天天向上";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "6";
-            data.words = "春风吹来，花儿开了。";
+            data.words = "春风吹来，花儿开了";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "7";
-            data.words = "小心慢行，注意安全！";
+            data.words = "小心慢行，注意安全";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "8";
-            data.words = "朋友相聚，开心快乐。";
+            data.words = "朋友相聚，开心快乐";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "9";
-            data.words = "勤劳致富，节约用水。";
+            data.words = "勤劳致富，节约用水";
             msData.Add(data.key, data);
             
             data = new Scene001Template();
             data.key = "10";
-            data.words = "努力工作，享受生活。";
+            data.words = "努力工作，享受生活";
             msData.Add(data.key, data);
             
         }
