@@ -17,6 +17,9 @@ public static class WJUtils
     /// <summary>Stand-in only: whether the viewer watches the next rewarded videos to the end.</summary>
     public static bool WatchRewardVideos = Environment.GetEnvironmentVariable("GAME_AD_WATCH") != "0";
 
+    /// <summary>Stand-in only: whether the network has an ad ready.</summary>
+    public static bool AdsReady = true;
+
     static readonly HashSet<string> unlocked = new HashSet<string>();
 
     public static GameObject FindGameObjectByNameInAllChildren(this GameObject go, string name)
@@ -52,9 +55,9 @@ public static class WJUtils
         Console.WriteLine("[ad] ads removed: " + removed);
     }
 
-    public static bool IsInterstitialReady() { return true; }
+    public static bool IsInterstitialReady() { return AdsReady; }
 
-    public static bool IsGetFreeRewardVideoReady(bool arg, string key) { return true; }
+    public static bool IsGetFreeRewardVideoReady(bool arg, string key) { return AdsReady; }
 
     public static bool IsGetFreeUnlocked(string key) { return unlocked.Contains(key); }
 
