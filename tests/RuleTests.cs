@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text.Json;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -20,7 +21,9 @@ public class RuleTests
 
     static RuleTests()
     {
-        Environment.SetEnvironmentVariable("GAME_PREFS_FILE", Path.Combine(Path.GetTempPath(), "RuleTests-" + Guid.NewGuid() + ".prefs"));
+        string prefs = Path.Combine(Path.GetTempPath(), "RuleTests-" + Guid.NewGuid() + ".prefs");
+        Environment.SetEnvironmentVariable("GAME_PREFS_FILE", prefs);
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => File.Delete(prefs);
         for (int i = 1; i <= 3; i++) SceneManager.Register("GameMode" + i, () => { });
     }
 
@@ -72,12 +75,17 @@ public class RuleTests
         GameSetting.PlayerData_RoundsList.Clear();
         MainGame game = new MainGame();
         List<string> scenes = new List<string>();
-        for (int i = 0; i < 6; i++)
+        // StartBattle retries until it picks an allowed mode, so a broken rule can loop forever.
+        bool finished = Task.Run(() =>
         {
-            game.StartBattle();
-            RunFrames(1);
-            scenes.Add(SceneManager.GetActiveScene().name);
-        }
+            for (int i = 0; i < 6; i++)
+            {
+                game.StartBattle();
+                RunFrames(1);
+                scenes.Add(SceneManager.GetActiveScene().name);
+            }
+        }).Wait(TimeSpan.FromSeconds(10));
+        Assert.True(finished, "StartBattle found no mode to pick");
 
         List<string> first = scenes.GetRange(0, 3);
         Assert.Equal(new[] { "GameMode1", "GameMode2", "GameMode3" }, new SortedSet<string>(first));
@@ -116,6 +124,7 @@ public class RuleTests
         Assert.All(common, s => Assert.StartsWith("Common:", s.key));
         Assert.Equal(SoundTemplate.Lis().Count - 1, common.Count);
         Assert.Contains(SoundTemplate.Lis(), s => s.key == "BGM:music_game");
+        Assert.Equal("Common:sound_right", Assert.Single(SoundTemplate.Lis("Common", "sound_right")).key);
 
         Assert.NotNull(SoundTemplate.Tem("Common:sound_button"));
         Assert.Same(SoundTemplate.Tem("Common:sound_button"), SoundTemplate.Tem("Common", "sound_button"));
