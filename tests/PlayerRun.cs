@@ -11,6 +11,11 @@ public class PlayerRun
 {
     public readonly string PrefsFile = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".prefs");
 
+    public PlayerRun()
+    {
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => File.Delete(PrefsFile);
+    }
+
     public string Run(params string[] commands)
     {
         ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Player.dll") + "\"")
