@@ -206,10 +206,12 @@ public class PlayerTests
     public void CubePuzzleWonAndAWrongDropGoesBack()
     {
         string output = game.Run("wait 0.1", "click btnPlay", "wait 8", "show", "#sleep 2.2", "wait 0.1", "show",
-            "drag 水 1", "drag 山 1", "drag 山 2", "drag 穷 3", "wait 1", "drag 水 2", "drag 人 3", "drag 间 4", "drag 山 1", "wait 1", "show");
+            "drag 水 1", "wait 1", "drag 穷 3", "drag 山 1", "drag 水 2", "drag 人 3", "drag 间 4", "wait 1", "show");
         string[] screens = PlayerRun.Screens(output);
         Assert.Contains("text_countdown: 90<size=65>秒</size>", screens[0]);
         Assert.DoesNotContain("text_countdown: 90<", screens[1]);
+        string wrongDrop = output.Substring(output.IndexOf("> drag 水 1"), output.IndexOf("> drag 山 1") - output.IndexOf("> drag 水 1"));
+        Assert.DoesNotContain("sound_right", wrongDrop);
         Assert.Contains("no free cube 穷", output);
         Assert.Equal(4, Count(output, "[sound] sound_right"));
         Assert.Contains("[sound] sound_success", output);
