@@ -17,11 +17,7 @@ static class Program
         Console.OutputEncoding = System.Text.Encoding.UTF8;
         ModuHelper.Register();
         Scenes.RegisterScenes();
-        PlayerLoop.Build(() =>
-        {
-            Scenes.RegisterAssets();
-            Scenes.RegisterWordCube();
-        });
+        PlayerLoop.Build(Scenes.RegisterAssets);
         PlayerLoop.Build(Scenes.BuildBoot);
         SceneManager.LoadSceneAsync("GameScene");
         Wait(0.5f);
@@ -73,7 +69,10 @@ static class Program
     static T Find<T>() where T : Component
     {
         foreach (GameObject go in All(true))
-            if (go.GetComponent<T>() != null) return go.GetComponent<T>();
+        {
+            T found = go.GetComponent<T>();
+            if (found != null) return found;
+        }
         return null;
     }
 

@@ -90,6 +90,11 @@ static class Scenes
 
         foreach (TextTemplate text in TextTemplate.Lis())
             Prefab("Ting/Prefabs/Text/" + text.prefabs, Make(text.prefabs, null));
+        // The cube of the puzzle, which the scene holds as a prefab reference.
+        GameObject cube = Make("WordCube", null, typeof(WordCube), typeof(BoxCollider), typeof(Rigidbody));
+        cube.tag = "WordCube";
+        cube.layer = WORD_BOX;
+        Prefab("Ting/Prefabs/WordCube", cube);
     }
 
     /// <summary>The persistent objects: MainGame, and the Canvas with GameView, MainSceneView and AntiAddictUI.</summary>
@@ -264,15 +269,6 @@ static class Scenes
         }
         handler.PrefabCube = Resources.Load<GameObject>("Ting/Prefabs/WordCube");
         Make("WordCubePuzzelGameController", world, typeof(WordCubePuzzelGameController)).GetComponent<WordCubePuzzelGameController>().cubesHandler = handler;
-    }
-
-    /// <summary>The cube of the puzzle, which the scene holds as a prefab reference.</summary>
-    public static void RegisterWordCube()
-    {
-        GameObject cube = Make("WordCube", null, typeof(WordCube), typeof(BoxCollider), typeof(Rigidbody));
-        cube.tag = "WordCube";
-        cube.layer = WORD_BOX;
-        Prefab("Ting/Prefabs/WordCube", cube);
     }
 
     static void BuildWinning()
