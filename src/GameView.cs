@@ -5570,6 +5570,10 @@ public class GameView : MonoBehaviour, EventReciever {
 			ccFailed.SetActive(false);
 		}, () =>
 		{
+			ccInGameTransform.gameObject.SetActive(false);
+			ccFinishGameTransform.gameObject.SetActive(false);
+			ccGold.SetActive(false);
+			ccFailed.SetActive(false);
 			UnityEngine.SceneManagement.SceneManager.LoadSceneAsync("GameScene");
 		});
 	}

@@ -261,11 +261,15 @@ public class PlayerTests
     [Fact]
     public void FailedRoundIsSkippedByAVideoOrLeftForTheLobby()
     {
-        string output = game.Run("click btnPlay", "wait 150", "ad close", "click btnSkipRound", "wait 4", "wait 100", "click btnCancelSkip", "wait 1", "show");
+        string output = game.Run("click btnPlay", "wait 150", "ad close", "click btnSkipRound", "wait 4", "wait 100", "click btnCancelSkip", "wait 1", "show",
+            "click btnSkipRound", "click btnCancelSkip");
         Assert.Contains("[scene] GameMode3", output);
         Assert.Contains("[track] interstitial action 3 type 1 Cooldown", output);
         Assert.EndsWith("[scene] GameScene", output.Substring(0, output.LastIndexOf("> wait 1")).TrimEnd());
         Assert.Contains("text_Play: 关卡 1", PlayerRun.Screens(output)[0]);
+        string lobby = output.Substring(output.LastIndexOf("> show"));
+        Assert.Contains("no button btnSkipRound", lobby);
+        Assert.Contains("no button btnCancelSkip", lobby);
     }
 
     [Fact]
