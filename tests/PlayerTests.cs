@@ -81,9 +81,15 @@ public class PlayerTests
         Assert.Contains("btnSFControll [sprite]: yinyue2", screens[1]);
         Assert.DoesNotContain("btnBGMControll", screens[2]);
 
-        string restart = PlayerRun.Screens(game.Run("click btnConfig", "show"))[0];
-        Assert.Contains("btnBGMControll [sprite]: yinxiao2", restart);
-        Assert.Contains("btnSFControll [sprite]: yinyue2", restart);
+        // The sound player keeps both mute flags across a restart, as the icons show.
+        output = game.Run("click btnConfig", "show", "click btnBGMControll", "show");
+        screens = PlayerRun.Screens(output);
+        Assert.Contains("btnBGMControll [sprite]: yinxiao2", screens[0]);
+        Assert.Contains("btnSFControll [sprite]: yinyue2", screens[0]);
+        Assert.DoesNotContain("sound_button", output);
+        Assert.Equal(1, Count(output, "[sound] music bg"));
+        Assert.Contains("> click btnBGMControll\n[sound] music bg", output);
+        Assert.Contains("btnBGMControll [sprite]: yinxiao\n", screens[1]);
     }
 
     [Fact]
