@@ -1,6 +1,8 @@
 // Stand-in for the Java side of the Android anti-addiction SDK (com.torvilor.modu.ModuHelper),
 // written for this project from AntiAddictSystem's calls. It checks a resident ID itself and
-// answers, on a later frame, with SendMessage to the GameObject "AntiAddictSystem".
+// answers, on a later frame, with SendMessage to the GameObject "AntiAddictSystem". Like the SDK,
+// it keeps a verified minor and the minor's play time of the day in the saved data, under keys of
+// its own, and stops the minor's play at 90 minutes a day, across launches.
 using System;
 using System.Text.Json;
 using UnityEngine;
@@ -8,10 +10,16 @@ using UnityEngine;
 public static class ModuHelper
 {
     const float PLAY_LIMIT = 90 * 60;
+    const string MINOR_KEY = "ModuHelper_Minor";
+    const string PLAY_DAY_KEY = "ModuHelper_PlayDay";
+    const string PLAY_TIME_KEY = "ModuHelper_PlayTime";
+
+    static float playTime;
 
     public static void Register()
     {
         AndroidJavaClass.Register("com.torvilor.modu.ModuHelper", Call);
+        if (PlayerPrefs.GetInt(MINOR_KEY) == 1) WatchMinor();
     }
 
     static object Call(string method, object[] args)
@@ -30,8 +38,8 @@ public static class ModuHelper
                 Answer(valid ? "IdAuthSuccess" : "IdAuthFailed");
                 if (valid && IsMinor(id))
                 {
-                    Answer("JuvenilesAntiAddictNotify");
-                    WatchPlayTime(Time.unscaledTime + PLAY_LIMIT);
+                    PlayerPrefs.SetInt(MINOR_KEY, 1);
+                    WatchMinor();
                 }
                 break;
             case "clearData":
@@ -44,17 +52,43 @@ public static class ModuHelper
         return null;
     }
 
+    /// <summary>Sends the message once the GameObject "AntiAddictSystem" exists.</summary>
     static void Answer(string message)
-    {
-        PlayerLoop.Later(() => GameObject.Find("AntiAddictSystem").SendMessage(message));
-    }
-
-    static void WatchPlayTime(float end)
     {
         PlayerLoop.Later(() =>
         {
-            if (Time.unscaledTime >= end) GameObject.Find("AntiAddictSystem").SendMessage("PlayRestricted");
-            else WatchPlayTime(end);
+            GameObject system = GameObject.Find("AntiAddictSystem");
+            if (system != null) system.SendMessage(message);
+            else Answer(message);
+        });
+    }
+
+    static void WatchMinor()
+    {
+        Answer("JuvenilesAntiAddictNotify");
+        playTime = PlayerPrefs.GetInt(PLAY_TIME_KEY);
+        WatchPlayTime();
+    }
+
+    /// <summary>
+    /// Counts the day's play time a frame at a time, from zero on a new day, until it reaches the
+    /// limit or the saved data no longer holds a minor.
+    /// </summary>
+    static void WatchPlayTime()
+    {
+        PlayerLoop.Later(() =>
+        {
+            if (PlayerPrefs.GetInt(MINOR_KEY) != 1) return;
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            if (PlayerPrefs.GetString(PLAY_DAY_KEY) != today)
+            {
+                PlayerPrefs.SetString(PLAY_DAY_KEY, today);
+                playTime = 0;
+            }
+            playTime += Time.unscaledDeltaTime;
+            PlayerPrefs.SetInt(PLAY_TIME_KEY, (int)Math.Ceiling(playTime));
+            if (playTime >= PLAY_LIMIT) Answer("PlayRestricted");
+            else WatchPlayTime();
         });
     }
 

@@ -128,13 +128,21 @@ public class PlayerTests
     {
         string output = game.Run("click btnConfig", "click btnRealName", "type InputField_Name 小红",
             "type InputField_ID 110105201501010017", "click btnConfirmIDAU", "wait 1", "show", "click btnConfirmTips",
-            "wait 5390", "show", "wait 20", "show", "click btnConfirmTips", "show");
+            "wait 3600", "show");
         string[] screens = PlayerRun.Screens(output);
+        Assert.Contains("已纳入防沉迷系统", screens[0]);
+        Assert.DoesNotContain("text_tips", screens[1]);
+
+        // The day's play time is kept across a restart, which tells the minor again at launch.
+        output = game.Run("show", "click btnConfirmTips", "wait 1790", "show", "wait 20", "show", "click btnConfirmTips", "show");
+        screens = PlayerRun.Screens(output);
         Assert.Contains("已纳入防沉迷系统", screens[0]);
         Assert.DoesNotContain("text_tips", screens[1]);
         Assert.Contains("今日游戏时长已达到", screens[2]);
         Assert.Contains("[app] quit", output);
         Assert.Equal(3, screens.Length);
+
+        Assert.Contains("今日游戏时长已达到", PlayerRun.Screens(game.Run("show"))[0]);
     }
 
     [Fact]
