@@ -64,8 +64,8 @@ public class AntiAddictSystem : MonoBehaviour
 			return;
 		}
 		string text = "{";
-		text = text + "\"name\":\"" + name + "\",";
-		text = text + "\"idNum\":\"" + idNum + "\"";
+		text = text + "\"name\":\"" + name.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",";
+		text = text + "\"idNum\":\"" + idNum.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
 		text += "}";
 		// These replace callbacks from any earlier request.
 		DoAuthentication_Success = Success;

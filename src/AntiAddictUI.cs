@@ -85,6 +85,7 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
                 ShowTips();
                 // The daily-limit figure here is display text only. This class does not enforce
                 // any time limit itself.
+                ccbtnConfirmTips_Button.onClick.RemoveAllListeners();
                 cctext_tips_Text.text = "您是未成年人，已纳入防沉迷系统，每日时长不超过1.5小时";
                 ccbtnConfirmTips_Button.onClick.AddListener(() =>
                 {
@@ -196,7 +197,7 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
     public void ShowTips()
     {
         ccConfig.SetActive(false);
-        ccConfirmClearData.SetActive(true);
+        ccConfirmClearData.SetActive(false);
         ccTips.SetActive(true);
         ccRealName.SetActive(false);
     }

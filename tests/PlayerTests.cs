@@ -110,12 +110,15 @@ public class PlayerTests
     public void RealNameVerification()
     {
         string output = game.Run("click btnConfig", "click btnRealName", "type InputField_Name 张三", "click btnConfirmIDAU",
-            "type InputField_ID 110105198001010015", "click btnConfirmIDAU", "wait 1", "show", "click btnConfirmTips",
+            "type InputField_ID 110105198001010015", "click btnConfirmIDAU", "wait 1", "show", "click btnConfirmClearData",
+            "click btnConfirmTips",
             "click btnConfig", "click btnRealName", "type InputField_Name 张三", "type InputField_ID 110105198001010016",
             "click btnConfirmIDAU", "wait 1", "show", "click btnConfirmTips", "click btnConfig", "click btnRealName", "show");
         string[] screens = PlayerRun.Screens(output);
         Assert.Equal(2, Count(output, "[sdk] doIdAuth"));
         Assert.Contains("text_tips: 认证失败", screens[0]);
+        // A notice shows the tip alone, without the clear-data confirmation.
+        Assert.Contains("no button btnConfirmClearData", output);
         Assert.Contains("text_tips: 认证成功", screens[1]);
         Assert.Contains("no button btnRealName", output);
         Assert.Contains("text_realName: 已实名注册", screens[2]);
