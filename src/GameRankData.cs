@@ -11,12 +11,13 @@ public struct GameRankData
     public float Progress;
 
 
-    public static void CheckProgress(GameRankData a, GameRankData b)
+    public static void CheckProgress(ref GameRankData a, ref GameRankData b)
     {
         if (a.Progress > b.Progress && a.Rank > b.Rank)
         {
+            int rank = b.Rank;
             b.Rank = a.Rank;
-            a.Rank = a.Rank + 1;
+            a.Rank = rank;
         }
     }
 }

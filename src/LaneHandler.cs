@@ -52,6 +52,7 @@ public class LaneHandler : MonoBehaviour
         mAvatar.transform.localRotation = Quaternion.Euler(0f, 90f, 0f);
 
         mPlayerIdx = playerIdx;
+        mCurNum = 0;
         isOnPlat = false;
     }
 
@@ -73,7 +74,9 @@ public class LaneHandler : MonoBehaviour
         //脚下要生成新的辅路
         //人物要前进
         //摄像机也要前进
-        sequnce = sequnce == null ? DOTween.Sequence() : (Sequence)sequnce;
+        // A sequence takes no more tweens once it has started or ended, so a later step begins a
+        // new one; steps taken in the same frame share it.
+        sequnce = sequnce == null || !sequnce.IsActive() || sequnce.Elapsed() > 0 ? DOTween.Sequence() : (Sequence)sequnce;
 
         // The new platform's index equals the number of platforms before it, so after this
         // mPlatformList.Count equals mCurNum.

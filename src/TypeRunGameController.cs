@@ -202,9 +202,8 @@ public class TypeRunGameController : BaseGameController
         checkIdx = 0;
         FinishCount = 0;
 
-        // The upper bound of the int Random.Range is exclusive, so with Count - 1 the last entry
-        // is never picked, and a list of one entry always gives index 0.
-        randomIdx = Random.Range(0, wordsList.Count - 1);
+        // The upper bound of the int Random.Range is exclusive, so Count lets every entry be picked.
+        randomIdx = Random.Range(0, wordsList.Count);
 
         curString = wordsList[randomIdx].words;
         // Only non-punctuation characters have to be typed; mTargetCount counts just those.

@@ -96,11 +96,11 @@ public class TypeRunHandler : MonoBehaviour
             {
                 // A lower limit means more frequent steps. With limitTime 9, the other lanes get 9
                 // to 12 and the chosen winner gets 6 to 9.
-                mAiUpdateLimit[i] = Mathf.FloorToInt(limitTime + Random.Range(0, (limitTime / 3.0f)));
+                mAiUpdateLimit[i] = limitTime + Random.Range(0, (limitTime / 3.0f));
             }
             else
             {
-                mAiUpdateLimit[i] = Mathf.FloorToInt(limitTime - Random.Range(0, (limitTime / 3.0f)));
+                mAiUpdateLimit[i] = limitTime - Random.Range(0, (limitTime / 3.0f));
             }
             mAiUpdateTime[i] = 0;
             OtherLane[i].SetTarget(target);

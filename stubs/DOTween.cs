@@ -41,6 +41,8 @@ namespace DG.Tweening
             OnKill();
         }
 
+        public bool IsActive() => state < 2;
+
         public float Elapsed(bool includeLoops = true) =>
             includeLoops || Duration <= 0 ? elapsed : state == 2 ? Duration : elapsed % Duration;
 

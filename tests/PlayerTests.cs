@@ -43,7 +43,7 @@ public class PlayerTests
     }
 
     // With no wait before btnPlay the seed leads to the typing race on this phrase.
-    static readonly string[] TypeRunWin = Join("click btnPlay", "wait 7", Keys("早", "睡", "早", "起", "身", "体", "健", "康"), "wait 2");
+    static readonly string[] TypeRunWin = Join("click btnPlay", "wait 7", Keys("认", "真", "学", "习", "天", "天", "向", "上"), "wait 2");
 
     [Fact]
     public void LaunchShowsTheLobby()
@@ -163,7 +163,7 @@ public class PlayerTests
     {
         string output = game.Run(Join(TypeRunWin, "show", "wait 3", "show"));
         string[] screens = PlayerRun.Screens(output);
-        Assert.Contains("content: <color=#FFFFFF00>早睡早起，身体健康</color>", screens[0]);
+        Assert.Contains("content: <color=#FFFFFF00>认真学习，天天向上</color>", screens[0]);
         Assert.Contains("PlayerName_1: ", screens[0]);
         // 8 characters in about 4.8 s: 8 / 4.8 x 3 = 5, coefficient 05 = 3, times basic_reward 100.
         Assert.Contains("text_Reward: 300", screens[1]);
@@ -173,20 +173,23 @@ public class PlayerTests
     [Fact]
     public void TypingRaceSkipsPunctuationAndShowsAWrongKey()
     {
-        string output = game.Run(Join("click btnPlay", "wait 7", Keys("早", "睡", "早", "康"), "show", "click 起", "wait 1", "show"));
+        string output = game.Run(Join("click btnPlay", "wait 7", Keys("认", "真", "学", "上"), "show", "click 习", "wait 1", "show"));
         string[] screens = PlayerRun.Screens(output);
-        Assert.Contains("errorContent: <color=#FFFFFF00>早睡早</color>康", screens[0]);
+        Assert.Contains("errorContent: <color=#FFFFFF00>认真学</color>上", screens[0]);
         Assert.Contains("[sound] sound_wrong", output);
         Assert.DoesNotContain("text: ，", screens[0]);
-        Assert.Contains("text: 起\n  text: ，", screens[1]);
-        Assert.Contains("content: <color=#FFFFFF00>早睡早起，</color>身体健康", screens[1]);
+        Assert.Contains("text: 习\n  text: ，", screens[1]);
+        Assert.Contains("content: <color=#FFFFFF00>认真学习，</color>天天向上", screens[1]);
     }
 
     [Fact]
     public void TypingRaceLostWhenTwoRivalsArrive()
     {
-        string output = game.Run("click btnPlay", "wait 150");
-        Assert.Contains("[error] FinishCount 2", output);
+        string output = game.Run("click btnPlay", "wait 126", "show", "wait 24");
+        // The rivals keep their pace to the fraction of a second: the second one is not there at 126 s.
+        string[] parts = output.Split("> show");
+        Assert.DoesNotContain("FinishCount 2", parts[0]);
+        Assert.Contains("[error] FinishCount 2", parts[1]);
         Assert.Contains("[sound] sound_fail", output);
         Assert.DoesNotContain("sound_success", output);
     }
