@@ -3,9 +3,9 @@ using UnityEngine;
 public class Block : MonoBehaviour
 {
     /// <summary>
-    /// The colour channels take values 0 to 1, so components above 1 are not clamped.
+    /// The colour channels take values 0 to 1, so the 0-255 values are divided by 255.
     /// </summary>
-    Color color = new Color(0,105,250);
+    Color color = new Color(0, 105 / 255f, 250 / 255f);
 
     public void SetPassed()
     {

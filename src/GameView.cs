@@ -5219,6 +5219,10 @@ public class GameView : MonoBehaviour, EventReciever {
 		CountDown = 0;
 		fixUpdateAction = null;
 		ccSpeedPointerTransform.localRotation = Quaternion.Euler(0, 0, 80);
+		// Pointer moves still running from the last race are stopped, so they don't carry the
+		// reset pointers on.
+		if (PointerTweenerArr != null)
+			foreach (DG.Tweening.Tweener pointerTweener in PointerTweenerArr) pointerTweener?.Kill();
 		ccPlayerPointer_SelfTransform.localPosition = new Vector3(-178.2f, -14.4f, 0);
 		ccPlayerPointer_1Transform.localPosition = new Vector3(-178.2f, -14.4f, 0);
 		ccPlayerPointer_2Transform.localPosition = new Vector3(-178.2f, -14.4f, 0);
@@ -5234,8 +5238,9 @@ public class GameView : MonoBehaviour, EventReciever {
 		ccbtnTapSpeedUp.SetActive(true);
 		ccTapSpeedUpBg_Image.fillAmount = 0;
 		fixUpdateAction = null;
-		// Starts an endless 0.5 s grow-and-shrink pulse on the tap hint.
-		ccimg_tapHand.transform.DOScale(1.2f, 0.5f).SetLoops(-1, LoopType.Yoyo);
+		// Starts an endless 0.5 s grow-and-shrink pulse on the tap hint, once; later walls reuse it.
+		if (!DOTween.IsTweening(ccimg_tapHand.transform))
+			ccimg_tapHand.transform.DOScale(1.2f, 0.5f).SetLoops(-1, LoopType.Yoyo);
 	}
 
 

@@ -198,6 +198,7 @@ public class Runway : MonoBehaviour, EventReciever
                 if (!isPlayer)
                 {
                     curRound++;
+                    if (curRound == 3) PlayerGoWin();
                     StartRound();
                 }
             }
@@ -305,7 +306,7 @@ public class Runway : MonoBehaviour, EventReciever
         {
             //随机Ai当前实际解决的时间数
             PLAYED_TIME = 0;
-            if (curRound < inputCount.Length)
+            if (curRound < inputCount.Length && !IsBlockClear())
             {
                 inputCount[curRound] = inputCount[curRound] + 1;
                 // Same top-down index as the player lane.
@@ -363,7 +364,7 @@ public class Runway : MonoBehaviour, EventReciever
     {
         PLAYED_TIME += deltaTime;
         // Example: SOLVE_TIME 22 gives ceil(5.5) = 6, so one block is solved every 6 s or so.
-        if (!isPlayer && curRound < 4 && PLAYED_TIME > 1 && PLAYED_TIME - Mathf.CeilToInt(SOLVE_TIME / 4f) > 0)
+        if (!isPlayer && curRound < 3 && PLAYED_TIME > 1 && PLAYED_TIME - Mathf.CeilToInt(SOLVE_TIME / 4f) > 0)
         {
             SolveOneBlock();
         }

@@ -145,7 +145,7 @@ public class SmashBlockGameController : BaseGameController
         // distinct indices are found.
         for (int i = 0; i < mGameRound;)
         {
-            int idx = UnityEngine.Random.Range(0, wordList.Count - 1);
+            int idx = UnityEngine.Random.Range(0, wordList.Count);
             if (selectedString.Contains(idx)) continue;
             selectedString.Add(idx);
             // Punctuation is stripped so it never has to be typed. StartRound applies the same

@@ -3,7 +3,7 @@ using UnityEngine;
 public class WordBlock : Block
 {
     public TextMeshPro tmp;
-    private readonly Color color = new Color(219, 168, 67);
+    private readonly Color color = new Color(219 / 255f, 168 / 255f, 67 / 255f);
     public void SetText(string str)
     {
         tmp.text = str;

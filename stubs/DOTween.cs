@@ -65,7 +65,7 @@ namespace DG.Tweening
 
     public class Tweener : Tween
     {
-        readonly UnityEngine.Object target;
+        internal readonly UnityEngine.Object target;
         readonly float duration;
         readonly Func<Action<float>> begin; // reads the start value, returns the setter for an eased position
         Action<float> apply;
@@ -148,6 +148,8 @@ namespace DG.Tweening
         internal static readonly List<Tween> active = new List<Tween>();
 
         public static Sequence Sequence() => new Sequence();
+
+        public static bool IsTweening(object targetOrId) => active.Exists(t => t is Tweener w && (object)w.target == targetOrId);
 
         // Advances every running tween by the scaled frame time; tweens created during this call
         // start on the next one.

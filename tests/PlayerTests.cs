@@ -198,13 +198,13 @@ public class PlayerTests
     [Fact]
     public void WallSmashWonAfterTheThreeWalls()
     {
-        string output = game.Run(Join("wait 0", "click btnPlay", "wait 8", Keys("并", "行", "不", "悖"), "wait 10", "show",
-            Keys("厚", "德", "载", "物"), "wait 10", Keys("铤", "而", "走", "险"), "wait 1",
+        string output = game.Run(Join("wait 0", "click btnPlay", "wait 8", Keys("略", "见", "一", "斑"), "wait 10", "show",
+            Keys("厚", "德", "载", "物"), "wait 10", Keys("随", "声", "附", "和"), "wait 1",
             "click btnTapSpeedUp", "click btnTapSpeedUp", "show", "wait 18", "show"));
         string[] screens = PlayerRun.Screens(output);
         Assert.Contains("[sound] sound_strike\n> show", output);
         // The first wall is cleared and gone; the next walls still stand.
-        Assert.DoesNotContain("tmp: 悖", screens[0]);
+        Assert.DoesNotContain("tmp: 斑", screens[0]);
         Assert.Contains("tmp: 物", screens[0]);
         Assert.DoesNotContain("no button btnTapSpeedUp", output);
         // The last of the reward labels is the round's multiplier, which the reward screen pays.
@@ -213,11 +213,14 @@ public class PlayerTests
         Assert.DoesNotContain("sound_fail", output);
     }
 
+    // With a 0.3 s wait before btnPlay the first rival passes the last wall at about 66 s, the
+    // second at about 77 s.
     [Fact]
     public void WallSmashLostWhenTwoRivalsPassTheLastWall()
     {
-        string output = game.Run("wait 0", "click btnPlay", "wait 200");
+        string output = game.Run("wait 0.3", "click btnPlay", "wait 74", "show", "wait 126");
         Assert.Contains("[sound] sound_strike_fail", output);
+        Assert.DoesNotContain("sound_fail", output.Split("> show")[0]);
         Assert.Equal(1, Count(output, "[sound] sound_fail"));
     }
 
