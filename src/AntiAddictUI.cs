@@ -83,9 +83,9 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
             case GameEvents.EVENT_ANTIADDICT_OPENAPPTIPS:
                 ShowSelf();
                 ShowTips();
+                ccbtnConfirmTips_Button.onClick.RemoveAllListeners();
                 // The daily-limit figure here is display text only. This class does not enforce
                 // any time limit itself.
-                ccbtnConfirmTips_Button.onClick.RemoveAllListeners();
                 cctext_tips_Text.text = "您是未成年人，已纳入防沉迷系统，每日时长不超过1.5小时";
                 ccbtnConfirmTips_Button.onClick.AddListener(() =>
                 {
