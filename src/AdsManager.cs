@@ -68,11 +68,11 @@ public class AdsManager
 	public static void Init()
 	{
 		s_last_show_ads_time = DateTime.Now;
-		WJUtils.onInterstitialStart += new Action(OnInserAdsStart);
-		WJUtils.onInterstitialStop += new Action(OnInserAdsClose);
-		WJUtils.OnGetFreeRewardVideoStart += new WJUtils.RewardVideoCallbackDelegate(OnRewardAdsStart);
-		WJUtils.OnGetFreeRewardVideoClose += new WJUtils.RewardVideoCallbackDelegate(OnRewardAdsClose);
-		WJUtils.onAdsClick += new Action<int>(OnAdsClick);
+		WJUtils.onInterstitialStart += OnInserAdsStart;
+		WJUtils.onInterstitialStop += OnInserAdsClose;
+		WJUtils.OnGetFreeRewardVideoStart += OnRewardAdsStart;
+		WJUtils.OnGetFreeRewardVideoClose += OnRewardAdsClose;
+		WJUtils.onAdsClick += OnAdsClick;
 		if (!Common.IsAdsRemoved())
 		{
 			WJUtils.StartBanner();
@@ -130,7 +130,7 @@ public class AdsManager
 		if (UnityEngine.Application.internetReachability == NetworkReachability.NotReachable)
 		{
 			UnityEngine.Debug.Log("网络不畅");
-			RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), 3, (int)InterstitialType, RenveVanHelper.ADS_FAILED.NetworkNotReachable);
+			RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), (int)EActionType.Fail, (int)InterstitialType, RenveVanHelper.ADS_FAILED.NetworkNotReachable);
 			if (onInsertClose != null)
 			{
 				onInsertClose();
@@ -139,7 +139,7 @@ public class AdsManager
 		}
 		// The gap must be strictly greater than 30 s. With the last reset at t=0, a call at t=30.0
 		// is refused and one at t=30.5 passes.
-		if ((DateTime.Now - s_last_show_ads_time).TotalSeconds > (double)InterstitialGapTime)
+		if ((DateTime.Now - s_last_show_ads_time).TotalSeconds > InterstitialGapTime)
 		{
 			if (WJUtils.IsInterstitialReady())
 			{
@@ -155,7 +155,7 @@ public class AdsManager
 			else
 			{
 				UnityEngine.Debug.Log("<color=red>广告未准备好</color>");
-				RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), 3, (int)InterstitialType, RenveVanHelper.ADS_FAILED.NotReady);
+				RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), (int)EActionType.Fail, (int)InterstitialType, RenveVanHelper.ADS_FAILED.NotReady);
 				if (onInsertClose != null)
 				{
 					onInsertClose();
@@ -165,7 +165,7 @@ public class AdsManager
 		else
 		{
 			UnityEngine.Debug.Log("<color=red>播放插屏-广告太频繁</color>");
-			RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), 3, (int)InterstitialType, RenveVanHelper.ADS_FAILED.Cooldown);
+			RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), (int)EActionType.Fail, (int)InterstitialType, RenveVanHelper.ADS_FAILED.Cooldown);
 			if (onInsertClose != null)
 			{
 				onInsertClose();
@@ -180,7 +180,7 @@ public class AdsManager
 
 	private static void OnInserAdsStart()
 	{
-		RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), 1, (int)InterstitialType, RenveVanHelper.ADS_FAILED.None);
+		RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), (int)EActionType.Play, (int)InterstitialType, RenveVanHelper.ADS_FAILED.None);
 		if (InsertStartHandle != null)
 		{
 			InsertStartHandle();
@@ -192,7 +192,7 @@ public class AdsManager
 
 	private static void OnInserAdsClose()
 	{
-		RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), 2, (int)InterstitialType, RenveVanHelper.ADS_FAILED.None);
+		RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), (int)EActionType.Finish, (int)InterstitialType, RenveVanHelper.ADS_FAILED.None);
 		if (InsertCloseHandle != null)
 		{
 			InsertCloseHandle();
@@ -214,7 +214,7 @@ public class AdsManager
 		RenveVanHelper.SetAdsGameState();
 		if (UnityEngine.Application.internetReachability == NetworkReachability.NotReachable)
 		{
-			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), 3, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.NetworkNotReachable);
+			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), (int)EActionType.Fail, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.NetworkNotReachable);
 		}
 		else
 		{
@@ -223,7 +223,7 @@ public class AdsManager
 				WJUtils.PlayGetFreeRewardVideo(type.ToString(), true);
 				return true;
 			}
-			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), 3, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.NotReady);
+			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), (int)EActionType.Fail, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.NotReady);
 		}
 		return false;
 	}
@@ -231,8 +231,8 @@ public class AdsManager
 	private static void OnRewardAdsStart(string getFreeLockKey, int rewarded)
 	{
 		IsPlayingFreeRewardVideo = true;
-		UnityEngine.Debug.Log($"<color=red>{"开始播放激励视频"}</color>");
-		RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), 1, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
+		UnityEngine.Debug.Log("<color=red>开始播放激励视频</color>");
+		RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), (int)EActionType.Play, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
 		if (RewardStartHandle != null)
 		{
 			RewardStartHandle();
@@ -248,18 +248,18 @@ public class AdsManager
 		bool isUnlocked = WJUtils.IsGetFreeUnlocked(getFreeLockKey);
 		if (isUnlocked)
 		{
-			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), 2, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
+			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), (int)EActionType.Finish, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
 		}
 		else
 		{
-			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), 3, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.UserCancel);
+			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), (int)EActionType.Fail, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.UserCancel);
 		}
 		if (RewardCloseHandle != null)
 		{
 			RewardCloseHandle(isUnlocked);
 			RewardCloseHandle = null;
 		}
-		UnityEngine.Debug.Log($"<color=red>{"激励视频播放完毕"}</color>");
+		UnityEngine.Debug.Log("<color=red>激励视频播放完毕</color>");
 	}
 
 	public static void ShowIconButton(RectTransform tran)
@@ -287,21 +287,21 @@ public class AdsManager
 		{
 		case 1:
 		{
-			UnityEngine.Debug.Log($"<color=red>{"Banner"}</color>");
+			UnityEngine.Debug.Log("<color=red>Banner</color>");
 			// Banner clicks use a fixed subtype of 1. Other action values are only logged.
-			RenveVanHelper.TrackADS(EAdsType.banner.ToString(), 4, 1, RenveVanHelper.ADS_FAILED.None);
+			RenveVanHelper.TrackADS(EAdsType.banner.ToString(), (int)EActionType.Click, 1, RenveVanHelper.ADS_FAILED.None);
 			break;
 		}
 		case 2:
 		{
-			UnityEngine.Debug.Log($"<color=red>{"点击插屏"}</color>");
-			RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), 4, (int)InterstitialType, RenveVanHelper.ADS_FAILED.None);
+			UnityEngine.Debug.Log("<color=red>点击插屏</color>");
+			RenveVanHelper.TrackADS(EAdsType.interstitial.ToString(), (int)EActionType.Click, (int)InterstitialType, RenveVanHelper.ADS_FAILED.None);
 			break;
 		}
 		case 3:
 		{
-			UnityEngine.Debug.Log($"<color=red>{"点击激励"}</color>");
-			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), 4, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
+			UnityEngine.Debug.Log("<color=red>点击激励</color>");
+			RenveVanHelper.TrackADS(EAdsType.rewardedVideo.ToString(), (int)EActionType.Click, (int)m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
 			break;
 		}
 		}
