@@ -16,7 +16,7 @@ public class AntiAddictSystem : MonoBehaviour
 	/// </summary>
 	public static void Create()
 	{
-		if (!(Inst != null))
+		if (Inst == null)
 		{
 			Inst = new GameObject("AntiAddictSystem").AddComponent<AntiAddictSystem>();
 		}
@@ -24,12 +24,12 @@ public class AntiAddictSystem : MonoBehaviour
 
 	private void Awake()
 	{
-		UnityEngine.Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	public static bool IsAuthentication()
 	{
-		return PlayerPrefs.GetInt("IsAuthenticationName", 0) == 1;
+		return PlayerPrefs.GetInt(IsAuthenticationName, 0) == 1;
 	}
 
 	public static bool IsOpenAuthenticationUiStartApp()
@@ -82,7 +82,7 @@ public class AntiAddictSystem : MonoBehaviour
 	{
 		// The flag is reset and saved before the native clear, so re-verification is needed even
 		// if ClearDataFinish never arrives.
-		PlayerPrefs.SetInt("IsAuthenticationName", 0);
+		PlayerPrefs.SetInt(IsAuthenticationName, 0);
 		PlayerPrefs.Save();
 		new AndroidJavaClass("com.torvilor.modu.ModuHelper").CallStatic("clearData");
 	}
@@ -98,7 +98,7 @@ public class AntiAddictSystem : MonoBehaviour
 	{
 		// The flag is persisted before the callback and event, so listeners see IsAuthentication()
 		// return true.
-		PlayerPrefs.SetInt("IsAuthenticationName", 1);
+		PlayerPrefs.SetInt(IsAuthenticationName, 1);
 		PlayerPrefs.Save();
 		if (DoAuthentication_Success != null)
 		{
