@@ -4877,7 +4877,7 @@ public class GameView : MonoBehaviour, EventReciever {
 					// Speed is words per second times 3, and each unit turns the needle 33.3
 					// degrees clockwise from 80. For example, 4 words in 6 s gives 0.667 × 3 = 2,
 					// so the angle is 80 − 66.6 = 13.4.
-					float speed = inputCount / (float)CountDown;
+					float speed = inputCount / CountDown;
 					speed *= 3;
 					ccSpeedPointerTransform.localRotation = Quaternion.Euler(0, 0, 80 - (speed * 33.3f));
 				};
@@ -4935,7 +4935,7 @@ public class GameView : MonoBehaviour, EventReciever {
 				int inputCount = (int)args[1];
 				fixUpdateAction += () =>
 				{
-					float speed = inputCount / (float)CountDown;
+					float speed = inputCount / CountDown;
 					// Mode 2 scales speed by 4 instead of 3, so the same typing rate turns the
 					// needle further.
 					speed *= 4;
@@ -5075,22 +5075,22 @@ public class GameView : MonoBehaviour, EventReciever {
 				switch ((int)RewardTime)
 				{
 				case 1:
-					RewardTime = (float)GlobalTemplate.Dic()["game01_coefficient01"].goobal_num;
+					RewardTime = GlobalTemplate.Dic()["game01_coefficient01"].goobal_num;
 					break;
 				case 2:
-					RewardTime = (float)GlobalTemplate.Dic()["game01_coefficient02"].goobal_num;
+					RewardTime = GlobalTemplate.Dic()["game01_coefficient02"].goobal_num;
 					break;
 				case 3:
-					RewardTime = (float)GlobalTemplate.Dic()["game01_coefficient03"].goobal_num;
+					RewardTime = GlobalTemplate.Dic()["game01_coefficient03"].goobal_num;
 					break;
 				case 4:
-					RewardTime = (float)GlobalTemplate.Dic()["game01_coefficient04"].goobal_num;
+					RewardTime = GlobalTemplate.Dic()["game01_coefficient04"].goobal_num;
 					break;
 				case 5:
-					RewardTime = (float)GlobalTemplate.Dic()["game01_coefficient05"].goobal_num;
+					RewardTime = GlobalTemplate.Dic()["game01_coefficient05"].goobal_num;
 					break;
 				case 6:
-					RewardTime = (float)GlobalTemplate.Dic()["game01_coefficient06"].goobal_num;
+					RewardTime = GlobalTemplate.Dic()["game01_coefficient06"].goobal_num;
 					break;
 				default:
 					break;

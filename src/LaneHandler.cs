@@ -68,7 +68,7 @@ public class LaneHandler : MonoBehaviour
         mCurNum++;
 
         // Progress is sent as a fraction of the target count.
-        EventManager.DispatchEvent(GameEvents.EVENT_GAMEMODE1_STATISUPDATE, new object[] { mPlayerIdx, (float)mCurNum / (float)mTargetNum});
+        EventManager.DispatchEvent(GameEvents.EVENT_GAMEMODE1_STATISUPDATE, new object[] { mPlayerIdx, (float)mCurNum / mTargetNum});
 
         //三个动作需要协同执行
         //脚下要生成新的辅路
@@ -76,7 +76,7 @@ public class LaneHandler : MonoBehaviour
         //摄像机也要前进
         // A sequence takes no more tweens once it has started or ended, so a later step begins a
         // new one; steps taken in the same frame share it.
-        sequnce = sequnce == null || !sequnce.IsActive() || sequnce.Elapsed() > 0 ? DOTween.Sequence() : (Sequence)sequnce;
+        sequnce = sequnce == null || !sequnce.IsActive() || sequnce.Elapsed() > 0 ? DOTween.Sequence() : sequnce;
 
         // The new platform's index equals the number of platforms before it, so after this
         // mPlatformList.Count equals mCurNum.

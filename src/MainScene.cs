@@ -61,7 +61,7 @@ public class MainScene : PBase
 
             // The seed is reset from the frame count before each spawn, so spawns within one frame
             // repeat the same offsets.
-            Random.InitState((int)Time.frameCount);
+            Random.InitState(Time.frameCount);
             yield return new WaitForSeconds(Random.Range(0f, 0.033f));
             player.transform.SetParent(this.transform.parent);
             player.transform.localScale = Vector3.zero;

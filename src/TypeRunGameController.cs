@@ -228,7 +228,7 @@ public class TypeRunGameController : BaseGameController
         // player loses.
         mPotentialWinner = Random.Range(0, 2);
         // Pace per step is the course time spread over the characters to type.
-        gameHandler.SetPotentialWinner(mPotentialWinner, (float)mMinCourseFinishTime/ (float)curMatchString.Length, curString.Length);
+        gameHandler.SetPotentialWinner(mPotentialWinner, (float)mMinCourseFinishTime / curMatchString.Length, curString.Length);
     }
 
     public IEnumerator EndCoroutine(bool isWin)
