@@ -38,7 +38,7 @@ public class CubesHandler : MonoBehaviour
                 // characters 0 to 2, because the int Random.Range max of 3 is exclusive.
                 tempTmp.GetComponent<WordCube>().SetWord((i <= 3) ? chars[i].ToString() : chars[UnityEngine.Random.Range(0, 3)].ToString());
                 tempTmp.transform.SetParent(transform);
-                tempTmp.transform.localScale = 1f * Vector3.one;
+                tempTmp.transform.localScale = Vector3.one;
 
                 // Reseeding per cube with time plus index varies the rotation and position of each
                 // cube.
@@ -99,7 +99,7 @@ public class CubesHandler : MonoBehaviour
                     //判断答案
                     AnswerCube answerBlock = hit.collider.transform.GetComponent<AnswerCube>();
 
-                    if (answerBlock.isLock == false && answerBlock.word == followObj.GetComponent<WordCube>().word)
+                    if (answerBlock.isLock == false && answerBlock.word == followObj.word)
                     {
                         matchAnswer = answerBlock;
                     }
@@ -149,16 +149,8 @@ public class CubesHandler : MonoBehaviour
             }
             else if(followObj != null && matchAnswer != null &&followObj.word == matchAnswer.word)
             {
-                var followGO = followObj.gameObject;
-                Tween t;
-
-                t = followObj.transform.DOMove(matchAnswer.transform.position + new Vector3(0, -0.13f, 0), 0.5f);
+                followObj.transform.DOMove(matchAnswer.transform.position + new Vector3(0, -0.13f, 0), 0.5f);
                 followObj.transform.DOScale(Vector3.one * 0.75f, 0.5f);
-
-                t.onComplete = () =>
-                {
-
-                };
 
                 // Locking both the cube and the slot stops either from being matched again.
                 followObj.isLock = true;

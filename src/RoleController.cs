@@ -111,9 +111,8 @@ public class RoleController : MonoBehaviour
     /// </summary>
     public static int GetBodypartRandom(BodyPartEnum part)
     {
-        int idx = 0;
         int count = GetBodyPartCount(BodyPart.GetBodyPart(part));
-        idx = UnityEngine.Random.Range(1, count +1);
+        int idx = UnityEngine.Random.Range(1, count +1);
         if (idx == 0)
         {
             idx = 1;

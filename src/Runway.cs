@@ -134,8 +134,7 @@ public class Runway : MonoBehaviour, EventReciever
                 // Characters are placed in reverse. For "ABC" the bottom block shows C and the top
                 // shows A, so clearing index Length - count removes blocks top-down in typing
                 // order.
-                string t = str[str.Length - 1 - i].ToString();
-                wb.SetText(t);
+                wb.SetText(str[str.Length - 1 - i].ToString());
             }
             blocks[idx][i] = block;
         }
@@ -349,7 +348,7 @@ public class Runway : MonoBehaviour, EventReciever
     {
         _isWin = true;
         // Runs 10 more units along -X over 5 s, then plays the victory animation.
-        Tween tween = (mAvatar.transform.DOLocalMoveX(mAvatar.transform.localPosition.x - 10, 5).SetEase(Ease.Linear));
+        Tween tween = mAvatar.transform.DOLocalMoveX(mAvatar.transform.localPosition.x - 10, 5).SetEase(Ease.Linear);
         mAvatar.Play("Run");
         tween.onComplete = () => {
             mAvatar.Play("Shengli");

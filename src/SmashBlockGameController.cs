@@ -134,7 +134,7 @@ public class SmashBlockGameController : BaseGameController
 
         // Settings come from GameTemplate key "2": challenge is the number of rounds and time is
         // the minimum course finish time.
-        GameTemplate temp = GameTemplate.Dic()[2.ToString()];
+        GameTemplate temp = GameTemplate.Dic()["2"];
         mGameRound = temp.challenge;
         mMinCourseFinishTime = temp.time;
         wordList = Scene002Template.Lis();

@@ -38,7 +38,7 @@ public class TypeRunGameController : BaseGameController
                 // displayed string with punctuation, so the two advance separately.
                 if (inputchar == curMatchString[mInputCount].ToString())
                 {
-                    var curStrColor = string.Copy(curString);
+                    var curStrColor = curString;
                     mInputCount++;
                     int alphaSteps = 0;
                     // One correct letter also steps over any punctuation right after it, moving
@@ -102,8 +102,7 @@ public class TypeRunGameController : BaseGameController
                 {
                     // On a wrong key, the typed part is shown transparent and the wrong character
                     // is appended, so it shows where the correct one belongs.
-                    var errorstring = string.Copy(curString);
-                    errorstring = errorstring.Remove(checkIdx, errorstring.Length - checkIdx);
+                    var errorstring = curString.Remove(checkIdx, curString.Length - checkIdx);
                     gameHandler.ShowWrongWord("<color=#FFFFFF00>" + errorstring + "</color>" + inputchar);
 
                     WJSound2D.PlayEffect(SoundTemplate.Dic()["Common:sound_wrong"].Name,
@@ -163,7 +162,7 @@ public class TypeRunGameController : BaseGameController
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAMEMODE1_FINPLATDONE);
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAMEMODE1_SOMEONEARRIVED);
         
-        var tmp_one = GameTemplate.Tem(1.ToString());
+        var tmp_one = GameTemplate.Tem("1");
         mTargetRound = tmp_one.challenge;
         mMinCourseFinishTime = tmp_one.time;
 

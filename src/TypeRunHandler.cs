@@ -50,8 +50,7 @@ public class TypeRunHandler : MonoBehaviour
             mErrorSequnce.Kill(false);
         }
         mErrorSequnce = DOTween.Sequence();
-        var tween1 = errorContent.DOFade(0, 0.5f);
-        mErrorSequnce.Append(tween1);
+        mErrorSequnce.Append(errorContent.DOFade(0, 0.5f));
     }
 
 
