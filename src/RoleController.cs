@@ -101,7 +101,7 @@ public class RoleController : MonoBehaviour
     {
         added.SetParent(mainBody);
         added.localPosition = Vector3.zero;
-        added.localRotation = Quaternion.Euler(0, 0, 0);
+        added.localRotation = Quaternion.identity;
         added.localScale = Vector3.one;
     }
 

@@ -65,7 +65,7 @@ public class TypeRunHandler : MonoBehaviour
             // -4.5.
             final.transform.position = FINAL_PLAFORM_ORIGINPOS + new Vector3(0.35f, 0) * matchStr.Length;
             final.transform.localScale = Vector3.zero;
-            final.transform.localRotation = Quaternion.Euler(0, 0, 0);
+            final.transform.localRotation = Quaternion.identity;
 
             // It grows from zero scale with a bounce; FINPLATDONE is sent only once it reaches
             // full size.

@@ -21,7 +21,7 @@ public class WinningHandler : MonoBehaviour
         m_Avatar.transform.SetParent(PlayerPoint);
         m_Avatar.transform.localPosition = Vector3.zero;
         m_Avatar.transform.localScale = Vector3.one;
-        m_Avatar.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        m_Avatar.transform.localRotation = Quaternion.identity;
 
         m_Avatar.Play("Shengli");
     }
