@@ -33,22 +33,22 @@ public class CubesHandler : MonoBehaviour
         {
             for (int i = 0; i < GlobalTemplate.Dic()["text_num"].goobal_num; i++)
             {
-                GameObject tempTmp = Instantiate(PrefabCube);
+                GameObject cube = Instantiate(PrefabCube);
                 // The first four cubes carry each answer character. The extra cubes repeat
                 // characters 0 to 2, because the int Random.Range max of 3 is exclusive.
-                tempTmp.GetComponent<WordCube>().SetWord((i <= 3) ? chars[i].ToString() : chars[UnityEngine.Random.Range(0, 3)].ToString());
-                tempTmp.transform.SetParent(transform);
-                tempTmp.transform.localScale = Vector3.one;
+                cube.GetComponent<WordCube>().SetWord((i <= 3) ? chars[i].ToString() : chars[UnityEngine.Random.Range(0, 3)].ToString());
+                cube.transform.SetParent(transform);
+                cube.transform.localScale = Vector3.one;
 
                 // Reseeding per cube with time plus index varies the rotation and position of each
                 // cube.
                 UnityEngine.Random.InitState((int)Time.time + i);
 
-                tempTmp.transform.localRotation = Quaternion.Euler(new Vector3(UnityEngine.Random.Range(0, 90), UnityEngine.Random.Range(0, 90), UnityEngine.Random.Range(0, 90)));
+                cube.transform.localRotation = Quaternion.Euler(new Vector3(UnityEngine.Random.Range(0, 90), UnityEngine.Random.Range(0, 90), UnityEngine.Random.Range(0, 90)));
 
-                tempTmp.transform.localPosition = new Vector3(UnityEngine.Random.Range(-3.5f, 3.5f), -49f, UnityEngine.Random.Range(-108f, -102f));
+                cube.transform.localPosition = new Vector3(UnityEngine.Random.Range(-3.5f, 3.5f), -49f, UnityEngine.Random.Range(-108f, -102f));
 
-                cubesList.Add(tempTmp.GetComponent<WordCube>());
+                cubesList.Add(cube.GetComponent<WordCube>());
             }
         }
     }

@@ -5378,21 +5378,21 @@ public class GameView : MonoBehaviour, EventReciever {
 		GoldTweener = ccJiangLiPointerTransform.DOLocalRotate(new Vector3(0, 0, -90), 1.5f, RotateMode.Fast);
 		GoldTweener.onUpdate = () =>
 		{
-			int tmp = 1;
+			int multiplier = 1;
 			// rotation.z is the quaternion's z component, sin(angle / 2), not an angle in degrees.
 			// ±0.27 covers about ±31 degrees around upright, which pays ×3; the rest of the arc
 			// pays ×2.
 			if (ccJiangLiPointerTransform.rotation.z < 0.27f && ccJiangLiPointerTransform.rotation.z > -0.27f)
 			{
-				tmp = 3;
+				multiplier = 3;
 			}
 			else
 			{
-				tmp = 2;
+				multiplier = 2;
 			}
-			if(tmp != BasicRewardTime)
+			if(multiplier != BasicRewardTime)
 			{
-				BasicRewardTime = tmp;
+				BasicRewardTime = multiplier;
 				// For example, RewardTime 1.5 with multiplier 3 and a base reward of 100 gives
 				// floor(450) = 450 coins.
 				int score = Mathf.FloorToInt(BasicRewardTime * RewardTime * GameSetting.CONST_BASIC_REWARD);

@@ -80,18 +80,18 @@ public class LaneHandler : MonoBehaviour
 
         // The new platform's index equals the number of platforms before it, so after this
         // mPlatformList.Count equals mCurNum.
-        Tween t = GeneratePlatform(mPlatformList.Count).transform.DOScale(Vector3.one * 0.3f, 0.3f);
+        Tween platformTween = GeneratePlatform(mPlatformList.Count).transform.DOScale(Vector3.one * 0.3f, 0.3f);
 
-        sequnce.Append(t);
+        sequnce.Append(platformTween);
 
         // The avatar stands over the newest platform, one spacing step per platform past the
         // origin.
-        Tween t01 = mAvatar.transform.DOMoveX(originPlatform.transform.position.x + STEP_PLATFORM_SPACING * mPlatformList.Count, 0.5f);
-        t01.onPlay = () =>
+        Tween avatarTween = mAvatar.transform.DOMoveX(originPlatform.transform.position.x + STEP_PLATFORM_SPACING * mPlatformList.Count, 0.5f);
+        avatarTween.onPlay = () =>
         {
             mAvatar.Play("Run");
         };
-        t01.onComplete = () =>
+        avatarTween.onComplete = () =>
         {
             mAvatar.Play("Idle");
             if (isDone())
@@ -100,12 +100,12 @@ public class LaneHandler : MonoBehaviour
                 EventManager.DispatchEvent(GameEvents.EVENT_GAMEMODE1_SOMEONEARRIVED, new object[] {mPlayerIdx == 0});
             }
         };
-        sequnce.Append(t01);
+        sequnce.Append(avatarTween);
 
         if(mPlayerIdx == 0)
         {
-            var t02 = Camera.main.transform.DOMoveX(MAIN_CAMERA_POS.x + STEP_PLATFORM_SPACING * mPlatformList.Count, 0.5f);
-            sequnce.Join(t02);
+            var cameraTween = Camera.main.transform.DOMoveX(MAIN_CAMERA_POS.x + STEP_PLATFORM_SPACING * mPlatformList.Count, 0.5f);
+            sequnce.Join(cameraTween);
         }
     }
 

@@ -32,13 +32,13 @@ public class MainScene : PBase
 
     void CreateMyselfModel()
     {
-        var league1 = PlayersController.MyData.GenerateAnimator();
+        var myModel = PlayersController.MyData.GenerateAnimator();
         
-        league1.transform.SetParent(this.transform.parent);
+        myModel.transform.SetParent(this.transform.parent);
         // This is the same world point the crowd and camera use in StartCreate.
-        league1.transform.position = new Vector3(-156.8f, 0, -1.9f);
-        league1.transform.localScale = Vector3.one;
-        league1.transform.localRotation = Quaternion.Euler(0, -110.3f, 0);
+        myModel.transform.position = new Vector3(-156.8f, 0, -1.9f);
+        myModel.transform.localScale = Vector3.one;
+        myModel.transform.localRotation = Quaternion.Euler(0, -110.3f, 0);
     }
 
     public void CreateRandomPeople()
@@ -50,8 +50,8 @@ public class MainScene : PBase
 
     IEnumerator StartCreate()
     {
-        var Camtween = Camera.main.transform.DOMoveY(Camera.main.transform.localPosition.y + 0.2f, 1.0f);
-        Camtween.onUpdate = () => { Camera.main.fieldOfView = Mathf.Lerp(80, 88, Camtween.Elapsed(true) / 0.5f); };
+        var camTween = Camera.main.transform.DOMoveY(Camera.main.transform.localPosition.y + 0.2f, 1.0f);
+        camTween.onUpdate = () => { Camera.main.fieldOfView = Mathf.Lerp(80, 88, camTween.Elapsed(true) / 0.5f); };
         Camera.main.transform.DOLookAt(new Vector3(-156.8f, 0, -1.9f), 1.0f);
 
         // OtherPlayer must hold at least 50 entries.

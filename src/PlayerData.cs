@@ -19,12 +19,8 @@ public class PlayerData
     /// </summary>
     public RoleController GenerateAnimator()
     {
-        RoleController roll = new RoleController();
-
-       
-            roll.GenerateBody(Genda, Head, Body, Foot);
-        
-
-        return roll;
+        RoleController role = new RoleController();
+        role.GenerateBody(Genda, Head, Body, Foot);
+        return role;
     }
 }

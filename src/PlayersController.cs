@@ -48,25 +48,25 @@ public class PlayersController
         m_otherPlayer.Clear();
         for (int i = 0; i < RANDOM_COUNT; i++)
         {
-            PlayerData da = new PlayerData();
+            PlayerData player = new PlayerData();
             // Integer Range excludes the maximum, so genda is 0 or 1, and only 1 selects male
             // cloth.
             int genda = UnityEngine.Random.Range(0, 2);
             int nameIdx = UnityEngine.Random.Range(0, temps.Count);
-            da.PlayerName = temps[nameIdx].fristname + temps[nameIdx].lastname;
-            da.PlayerFirstName = temps[nameIdx].fristname;
-            da.MatchIdx = i + 2;
+            player.PlayerName = temps[nameIdx].fristname + temps[nameIdx].lastname;
+            player.PlayerFirstName = temps[nameIdx].fristname;
+            player.MatchIdx = i + 2;
 
             RoleController.GetBodypartRandom(RoleController.BodyPartEnum.Head);
             RoleController.GetBodypartRandom(RoleController.BodyPartEnum.Body);
             int head = 0;
             int body = 0;
             int foot = RoleController.GetBodypartRandom(RoleController.BodyPartEnum.Foot);
-            da.Genda = genda;
-            da.Head = head;
-            da.Body = body;
-            da.Foot = foot;
-            m_otherPlayer.Add(da);
+            player.Genda = genda;
+            player.Head = head;
+            player.Body = body;
+            player.Foot = foot;
+            m_otherPlayer.Add(player);
         }
 
     }
@@ -110,11 +110,11 @@ public class PlayersController
     /// </summary>
     public static PlayerData[] GetFirst3Player()
     {
-        PlayerData[] du = new PlayerData[3];
-        for (int i = 0; i < du.Length; i++)
+        PlayerData[] players = new PlayerData[3];
+        for (int i = 0; i < players.Length; i++)
         {
-            du[i] = m_otherPlayer[i];
+            players[i] = m_otherPlayer[i];
         }
-        return du;
+        return players;
     }
 }

@@ -259,12 +259,12 @@ public class Runway : MonoBehaviour, EventReciever
             sequnce.AppendInterval(1);
             // The camera position is read now, before the first camera tween runs, so this offset
             // is taken from the starting position.
-            Tweener m = Camera.main.transform.DOMove(Camera.main.transform.position - new Vector3(63, -1.2f, 1), 6);
+            Tweener cameraMove = Camera.main.transform.DOMove(Camera.main.transform.position - new Vector3(63, -1.2f, 1), 6);
 
-            Tweener r = Camera.main.transform.DOLocalRotate(new Vector3(12, -113, 0), 6);
+            Tweener cameraRotate = Camera.main.transform.DOLocalRotate(new Vector3(12, -113, 0), 6);
 
-            sequnce.Append(m);
-            sequnce.Join(r);
+            sequnce.Append(cameraMove);
+            sequnce.Join(cameraRotate);
             sequnce.AppendInterval(2);
         }
 
@@ -277,13 +277,13 @@ public class Runway : MonoBehaviour, EventReciever
 
     public IEnumerator FireWork()
     {
-        var gold = SoundTemplate.Dic()["Common:sound_cannon"];
+        var cannon = SoundTemplate.Dic()["Common:sound_cannon"];
         // Fireworks fire in pairs every 0.5 s, so the array length must be even.
         for (int i = 0; i < Fireworks.Length; i += 2)
         {
             Fireworks[i].SetActive(true);
             Fireworks[i + 1].SetActive(true);
-            WJSound2D.PlayEffect(gold.Name, gold.IsLoop, gold.Volume, gold.Delay);
+            WJSound2D.PlayEffect(cannon.Name, cannon.IsLoop, cannon.Volume, cannon.Delay);
             yield return new WaitForSeconds(0.5f);
         }
     }

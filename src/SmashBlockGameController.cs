@@ -134,9 +134,9 @@ public class SmashBlockGameController : BaseGameController
 
         // Settings come from GameTemplate key "2": challenge is the number of rounds and time is
         // the minimum course finish time.
-        GameTemplate temp = GameTemplate.Dic()["2"];
-        mGameRound = temp.challenge;
-        mMinCourseFinishTime = temp.time;
+        GameTemplate gameTemplate = GameTemplate.Dic()["2"];
+        mGameRound = gameTemplate.challenge;
+        mMinCourseFinishTime = gameTemplate.time;
         wordList = Scene002Template.Lis();
         selectedString = new List<int>();
         matchStr = new string[mGameRound];
@@ -172,9 +172,9 @@ public class SmashBlockGameController : BaseGameController
         {
             RoleController bodyIns = PlayersController.GetFirst3Player()[i].GenerateAnimator();
             PlayersController.GetFirst3Player()[i].GameRank.Rank = PlayersController.GetFirst3Player()[i].MatchIdx;
-            NameTemplate tempFrist = NameTemplate.Lis()[UnityEngine.Random.Range(0, NameTemplate.Lis().Count)];
-            NameTemplate tempname = NameTemplate.Lis()[UnityEngine.Random.Range(0, NameTemplate.Lis().Count)];
-            PlayersController.GetFirst3Player()[i].PlayerName = tempFrist.fristname+tempname.lastname;
+            NameTemplate nameFirst = NameTemplate.Lis()[UnityEngine.Random.Range(0, NameTemplate.Lis().Count)];
+            NameTemplate nameLast = NameTemplate.Lis()[UnityEngine.Random.Range(0, NameTemplate.Lis().Count)];
+            PlayersController.GetFirst3Player()[i].PlayerName = nameFirst.fristname+nameLast.lastname;
             PlayersController.GetFirst3Player()[i].GameRank.Progress = 0;
             PlayersController.GetFirst3Player()[i].GameRank.Index = i + 1;
             GameHandler.Runways[i].SetAvatar(bodyIns);

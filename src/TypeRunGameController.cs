@@ -162,15 +162,15 @@ public class TypeRunGameController : BaseGameController
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAMEMODE1_FINPLATDONE);
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAMEMODE1_SOMEONEARRIVED);
         
-        var tmp_one = GameTemplate.Tem("1");
-        mTargetRound = tmp_one.challenge;
-        mMinCourseFinishTime = tmp_one.time;
+        var gameTemplate = GameTemplate.Tem("1");
+        mTargetRound = gameTemplate.challenge;
+        mMinCourseFinishTime = gameTemplate.time;
 
         wordsList = Scene001Template.Lis();
 
         var playerData = PlayersController.MyData;
-        var playerLane = playerData.GenerateAnimator();
-        gameHandler.PlayerLane.Init(playerLane, 0);
+        var playerAvatar = playerData.GenerateAnimator();
+        gameHandler.PlayerLane.Init(playerAvatar, 0);
 
         // The player's rank is capped at 4.
         PlayersController.MyData.GameRank.Rank = Mathf.Min(PlayersController.MyData.MatchIdx, 4);
@@ -184,7 +184,7 @@ public class TypeRunGameController : BaseGameController
             // Each rival lane takes the matching entry from GetFirst3Player, so OtherLane must not
             // hold more lanes than that list has entries.
             var bot = PlayersController.GetFirst3Player()[i];
-            var botLane = bot.GenerateAnimator();
+            var botAvatar = bot.GenerateAnimator();
             bot.GameRank.Rank = PlayersController.GetFirst3Player()[i].MatchIdx;
             var nameFirst = NameTemplate.Lis()[Random.Range(0, NameTemplate.Lis().Count)];
             var nameLast = NameTemplate.Lis()[Random.Range(0, NameTemplate.Lis().Count)];
@@ -192,7 +192,7 @@ public class TypeRunGameController : BaseGameController
             PlayersController.GetFirst3Player()[i].GameRank.Progress = 0f;
             PlayersController.GetFirst3Player()[i].GameRank.Index = i + 1;
 
-            gameHandler.OtherLane[i].Init(botLane, i + 1);
+            gameHandler.OtherLane[i].Init(botAvatar, i + 1);
 
         }
 

@@ -40,9 +40,9 @@ public class WordCubePuzzelGameController : BaseGameController
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAMEMODE3_SOLVEONE);
         EventManager.RegistEventListener(this, GameEvents.EVENT_GAMEMODE3_SKIPGAME);
 
-        var tmp_three = GameTemplate.Tem("3");
-        mTargetRound = tmp_three.challenge;
-        mMinCourseFinishTime = tmp_three.time;
+        var gameTemplate = GameTemplate.Tem("3");
+        mTargetRound = gameTemplate.challenge;
+        mMinCourseFinishTime = gameTemplate.time;
         mCurCourseTime = 0;
         wordsList = Scene003Template.Lis();
         mTargetCount = PUZZEL_CONST;
