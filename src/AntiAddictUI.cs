@@ -108,7 +108,7 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
         EventManager.RegistEventListener(this, GameEvents.EVENT_ANTIADDICT_REALNAMESUCCESS);
         EventManager.RegistEventListener(this, GameEvents.EVENT_ANTIADDICT_REALNAMEFAILED);
         ccbtnBGMControll_Button.onClick.AddListener(BtnBGMControllClick);
-        ccbtnSFControll_Button.onClick.AddListener(BtnSFControllClickl);
+        ccbtnSFControll_Button.onClick.AddListener(BtnSFControllClick);
         ccbtnRealName_Button.onClick.AddListener(btnRealNameClick);
         ccbtnClose_Button.onClick.AddListener(btnCloseClick);
         ccbtnClearData_Button.onClick.AddListener(btnClearDataClick);
@@ -256,7 +256,7 @@ public class AntiAddictUI : MonoBehaviour, EventReciever
     /// Toggles sound effects. Because the click sound plays before the toggle, it is heard when
     /// effects are being turned off and silent when they are being turned back on.
     /// </summary>
-    private void BtnSFControllClickl()
+    private void BtnSFControllClick()
     {
         WJSound2D.PlayEffect(
             sound: SoundTemplate.Dic()["Common:sound_button"].Name,

@@ -27,9 +27,9 @@ public class EventManager : MonoBehaviour
         }
         else
         {
-            List<EventReciever> newListne = new List<EventReciever>();
-            newListne.Add(obj);
-            recieveEventDic.Add(gameEvent, newListne);
+            List<EventReciever> newListeners = new List<EventReciever>();
+            newListeners.Add(obj);
+            recieveEventDic.Add(gameEvent, newListeners);
         }
 
     }

@@ -4775,14 +4775,14 @@ public class GameView : MonoBehaviour, EventReciever {
 			break;
 
 		case GameEvents.EVENT_GAMEMODE1_INIT:
-			ShowModel1UI();
+			ShowMode1UI();
 			// Clears any pending-ad flag left over from the previous round.
 			rewardClickResponse = false;
 			RewardTime = 1f;
 			//default
 			ccInput_RectTransform.anchoredPosition = new Vector3(0, -325);
 
-			// Must run after ShowModel1UI, because ShowCommonGameUI clears this list. The result
+			// Must run after ShowMode1UI, because ShowCommonGameUI clears this list. The result
 			// is the local player plus three opponents, which is the four entries UpdateRank
 			// reads.
 			MatchPlayerDataList.Clear();
@@ -4884,7 +4884,7 @@ public class GameView : MonoBehaviour, EventReciever {
 				break;
 			}
 		case GameEvents.EVENT_GAMEMODE2_INIT:
-			ShowModel2UI();
+			ShowMode2UI();
 			rewardClickResponse = false;
 			RewardTime = 1f;
 			//default
@@ -5129,7 +5129,7 @@ public class GameView : MonoBehaviour, EventReciever {
 		}
 	}
 
-	void ShowModel1UI()
+	void ShowMode1UI()
 	{
 		ccInGameTransform.gameObject.SetActive(true);
 		ccFinishCourseTransform.gameObject.SetActive(false);
@@ -5139,7 +5139,7 @@ public class GameView : MonoBehaviour, EventReciever {
 		ShowCommonGameUI();
 	}
 
-	void ShowModel2UI()
+	void ShowMode2UI()
 	{
 		ccInGameTransform.gameObject.SetActive(true);
 		ccFinishCourseTransform.gameObject.SetActive(false);
